@@ -77,15 +77,15 @@ namespace Sefaz
                 string resultado = (ns.Contains("/nfe/") ? "nfeResultMsg" : operacao + "Result");
                 retorno = "<" + resultado + " xmlns=\"" + ns + "\">" + retorno + "</" + resultado + ">";
                 if (embrulhado) retorno = "<" + operacao + "Response xmlns=\"" + ns + "\">" + retorno + "</" + operacao + "Response>";
-                resposta = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"" + Soap12 + "\"><soap:Body>" + retorno + "</soap:Body></soap:Envelope>";
+                resposta = retorno;
                 contexto.Response.StatusCode = 200;
             }
             catch (Exception e)
             {
-                resposta = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"" + Soap12 + "\"><soap:Body><soap:Fault><soap:Code><soap:Value>soap:Sender</soap:Value></soap:Code><soap:Reason><soap:Text xml:lang=\"pt\">" + SecurityElement.Escape(e.Message) + "</soap:Text></soap:Reason></soap:Fault></soap:Body></soap:Envelope>";
+                resposta = "<soap:Fault><soap:Code><soap:Value>soap:Sender</soap:Value></soap:Code><soap:Reason><soap:Text xml:lang=\"pt\">" + SecurityElement.Escape(e.Message) + "</soap:Text></soap:Reason></soap:Fault>";
                 contexto.Response.StatusCode = 500;
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(resposta);
+            byte[] bytes = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"" + Soap12 + "\"><soap:Body>" + resposta + "</soap:Body></soap:Envelope>");
             contexto.Response.ContentType = "application/soap+xml; charset=utf-8";
             contexto.Response.OutputStream.Write(bytes, 0, bytes.Length);
             contexto.Response.Close();
@@ -117,8 +117,11 @@ namespace Sefaz
                         cStat = recebido ? "100" : "217";
                         xMotivo = recebido ? "Autorizado o uso" : "Rejeição: documento não consta na base de dados"; break;
                     case "eventoCTe": case "eventoMDFe": case "envEvento":
-                        if (!documentos.ContainsKey(chave ?? "")) documentos[chave ?? ""] = new List<string>();
-                        documentos[chave ?? ""].Add(Valor(raiz, "tpEvento"));
+                        if (chave != null)
+                        {
+                            if (!documentos.TryGetValue(chave, out List<string> eventos)) documentos[chave] = eventos = new List<string>();
+                            eventos.Add(Valor(raiz, "tpEvento"));
+                        }
                         cStat = "135"; xMotivo = "Evento registrado e vinculado ao documento";
                         extra = "<nProt>" + NovoProtocolo() + "</nProt>"; break;
                     case "consReciNFe": case "consReciMDFe":
