@@ -27,8 +27,9 @@ namespace Sefaz
 
         public static void Main(string[] args)
         {
-            Iniciar(args.Length > 0 ? args[0] : EnderecoPadrao);
-            Console.WriteLine("Stand-in for the authorities' web services at " + (args.Length > 0 ? args[0] : EnderecoPadrao));
+            string endereco = args.Length > 0 ? args[0] : EnderecoPadrao;
+            Iniciar(endereco);
+            Console.WriteLine("Stand-in for the authorities' web services at " + endereco);
             Thread.Sleep(Timeout.Infinite);
         }
 
@@ -76,8 +77,7 @@ namespace Sefaz
 
                 string resultado = (ns.Contains("/nfe/") ? "nfeResultMsg" : operacao + "Result");
                 retorno = "<" + resultado + " xmlns=\"" + ns + "\">" + retorno + "</" + resultado + ">";
-                if (embrulhado) retorno = "<" + operacao + "Response xmlns=\"" + ns + "\">" + retorno + "</" + operacao + "Response>";
-                resposta = retorno;
+                resposta = embrulhado ? "<" + operacao + "Response xmlns=\"" + ns + "\">" + retorno + "</" + operacao + "Response>" : retorno;
                 contexto.Response.StatusCode = 200;
             }
             catch (Exception e)
