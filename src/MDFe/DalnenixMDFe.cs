@@ -74,9 +74,7 @@ namespace GarteVex.MDFe
             xmlRetorno = "";
             if (Util.TryGetUrl("58", "RS", ambiente, "recepcaoEvento", out string url, out mensagem))
             {
-                // The qualified name resolves to the manifest event service, not the invoice or
-                // transport classes of the same name.
-                Servicos.EnviarEventoService objWebService = new Servicos.EnviarEventoService(siglaUF, codigoUF, xml, versaoDados, certificadoDigital, senha, ambiente, url);
+                EnviarEventoService objWebService = new EnviarEventoService(siglaUF, codigoUF, xml, versaoDados, certificadoDigital, senha, ambiente, url);
                 objWebService.Execute(out mensagem, out xmlRetorno);
             }
         }

@@ -21,7 +21,7 @@ namespace GarteVex.CTe.Servicos
             base.Execute(out mensagem, out xmlRetorno);
             // The base step's message stops the request and reaches the caller as is.
             if (mensagem != "") return;
-            GarteVex.CTeConsultaProtocolo.CTeConsultaV4 objCTeConsulta = new CTeConsultaV4();
+            CTeConsultaV4 objCTeConsulta = new CTeConsultaV4();
             objCTeConsulta.ClientCertificates.Add(certificado);
             objCTeConsulta.Url = urlWebService;
 

@@ -22,7 +22,7 @@ namespace GarteVex.MDFe.Servicos
             // The base step's message stops the call before the header is built.
             if (mensagem != "") return;
 
-            GarteVex.MDFeConsulta.MDFeConsulta objMDFeConsulta = new GarteVex.MDFeConsulta.MDFeConsulta();
+            MDFeConsulta.MDFeConsulta objMDFeConsulta = new MDFeConsulta.MDFeConsulta();
             // A new header is built on every call, so values never carry over between instances.
             objMDFeConsulta.mdfeCabecMsgValue = new mdfeCabecMsg();
             objMDFeConsulta.mdfeCabecMsgValue.cUF = codigoUF;

@@ -21,7 +21,7 @@ namespace GarteVex.MDFe.Servicos
             base.Execute(out mensagem, out xmlRetorno);
             // Stops here when the base step reported a problem, before any proxy is created.
             if (mensagem != "") return;
-            MDFeStatusServico.MDFeStatusServico objMDFeStatusServico = new GarteVex.MDFeStatusServico.MDFeStatusServico();
+            MDFeStatusServico.MDFeStatusServico objMDFeStatusServico = new MDFeStatusServico.MDFeStatusServico();
             // The header is rebuilt for each call from the constructor arguments and is not
             // validated here.
             objMDFeStatusServico.mdfeCabecMsgValue = new mdfeCabecMsg();

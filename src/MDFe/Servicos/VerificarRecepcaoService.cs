@@ -21,7 +21,7 @@ namespace GarteVex.MDFe.Servicos
             base.Execute(out mensagem, out xmlRetorno);
             // The base step's message reaches the caller as is.
             if (mensagem != "") return;
-            MDFeRetornoRecepcao.MDFeRetRecepcao objMDFeRetRecepcao = new MDFeRetRecepcao();
+            MDFeRetRecepcao objMDFeRetRecepcao = new MDFeRetRecepcao();
             // Header values are taken as given. No check is made that they match the request XML.
             objMDFeRetRecepcao.mdfeCabecMsgValue = new mdfeCabecMsg();
             objMDFeRetRecepcao.mdfeCabecMsgValue.cUF = codigoUF;

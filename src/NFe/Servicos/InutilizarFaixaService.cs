@@ -20,7 +20,7 @@ namespace GarteVex.NFe.Servicos
         {
             base.Execute(out mensagem, out xmlRetorno);
             if (mensagem != "") return;
-            NFeInutilizacao.NFeInutilizacao4 ws = new NFeInutilizacao4();
+            NFeInutilizacao4 ws = new NFeInutilizacao4();
             ws.ClientCertificates.Add(certificado);
             ws.Url = urlWebService;
 

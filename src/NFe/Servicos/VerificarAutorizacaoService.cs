@@ -21,7 +21,7 @@ namespace GarteVex.NFe.Servicos
             base.Execute(out mensagem, out xmlRetorno);
             // The base step's message is returned as is, and no request is sent.
             if (mensagem != "") return;
-            NFeRetornoAutorizacao.NFeRetAutorizacao4 ws = new NFeRetAutorizacao4();
+            NFeRetAutorizacao4 ws = new NFeRetAutorizacao4();
             ws.ClientCertificates.Add(certificado);
             ws.Url = urlWebService;
 
